@@ -1,0 +1,78 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+
+namespace ValnoFen.ReportForm
+{
+    public class FactorKharidReport_Frm : Form
+    {
+        Class.DataBase dbs = new Class.DataBase();
+        DataTable dt = new DataTable();
+        Reports.FactorKharid_Report fcr = new Reports.FactorKharid_Report();
+        /// <summary>
+        /// Invoice number to show; set it before the form loads. When null it is read as an empty
+        /// string, so no invoice is expected to match.
+        /// </summary>
+        public string sh_factor;
+        private CrystalReportViewer crystalReportViewer1;
+        private IContainer components = null;
+        public FactorKharidReport_Frm()
+        {
+            InitializeComponent();
+        }
+
+        private void FaktorKharidReport_Frm_Load(object sender, EventArgs e)
+        {
+            dbs.connect();
+            // Doubling quotes keeps the invoice number inside the SQL literal.
+            dt = dbs.select("Select * From View_FaktorKharid Where sh_factor='" + (sh_factor ?? "").Replace("'", "''") + "'");
+            // The data is bound before the report goes to the viewer so the first render already
+            // has the rows.
+            fcr.SetDataSource(dt);
+            crystalReportViewer1.ReportSource = fcr;
+            dbs.disconnect();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Cursor = Cursors.Default;
+            this.crystalReportViewer1.Dock = DockStyle.Fill;
+            this.crystalReportViewer1.Location = new Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.Size = new Size(944, 566);
+            this.crystalReportViewer1.TabIndex = 0;
+            // 
+            // FactorKharidReport_Frm
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(944, 566);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Name = "FactorKharidReport_Frm";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "فاکتور خرید";
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += new EventHandler(this.FaktorKharidReport_Frm_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

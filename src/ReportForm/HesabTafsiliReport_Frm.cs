@@ -1,0 +1,75 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+
+namespace ValnoFen.ReportForm
+{
+    public class HesabTafsiliReport_Frm : Form
+    {
+        Class.DataBase dbs = new Class.DataBase();
+        DataTable dt = new DataTable();
+        Reports.HesabTafsili_Report htr = new Reports.HesabTafsili_Report();
+        private CrystalReportViewer crystalReportViewer1;
+        private IContainer components = null;
+        public HesabTafsiliReport_Frm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loads every row of View_MoinTafsili with no filter, so the report covers all detailed
+        /// ledger accounts.
+        /// </summary>
+        private void HesabTafsiliReport_Frm_Load(object sender, EventArgs e)
+        {
+            dbs.connect();
+            dt = dbs.select("Select * From View_MoinTafsili");
+            // The report's fields must match the columns this view returns.
+            htr.SetDataSource(dt);
+            crystalReportViewer1.ReportSource = htr;
+            dbs.disconnect();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Cursor = Cursors.Default;
+            this.crystalReportViewer1.Dock = DockStyle.Fill;
+            this.crystalReportViewer1.Location = new Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.Size = new Size(944, 566);
+            this.crystalReportViewer1.TabIndex = 0;
+            // 
+            // HesabTafsiliReport_Frm
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(944, 566);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Name = "HesabTafsiliReport_Frm";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "گزارش حسابهای تفصیلی";
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += new EventHandler(this.HesabTafsiliReport_Frm_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}
