@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using ValnoFen.SearchForm;
 using ValnoFen.ReportForm;
-using Class;
+using ValnoFen.Class;
 
 namespace ValnoFen.AccountForm
 {
