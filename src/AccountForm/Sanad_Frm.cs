@@ -358,6 +358,7 @@ namespace ValnoFen.AccountForm
                     dbs.docommand("Update TblSanad Set pbedehkar='" + SqlText(txt_bprice.Text.Replace(",", "")) + "',pbestankar='" + SqlText(txt_sprice.Text.Replace(",", "")) + "' Where sh_sanad='" + SqlText(txt_shsanad.Text) + "'");
                 }
                 dbs.disconnect();
+                button1_Click(sender, e);
                 FullGrid_SanadDetails();
                 MessageBox.Show("عملیات تایید و ثبت سند با موفقیت انجام شد", "پیغام", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
