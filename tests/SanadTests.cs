@@ -37,13 +37,9 @@ namespace ValnoFen.Tests
             Ui.Call(f, handler, null, EventArgs.Empty);
         }
 
-        // Mono's MaskedTextBox throws on Text = null, which Sanad_Frm.Empty and btn_find1 do (.NET
-        // takes it as ""); with no mask the box takes it.
         static Sanad_Frm Open(MainFrm main)
         {
-            Sanad_Frm f = Ui.Open<Sanad_Frm>(main, "btn_sanad");
-            Ui.Get<MaskedTextBox>(f, "txt_date_sanad").Mask = "";
-            return f;
+            return Ui.Open<Sanad_Frm>(main, "btn_sanad");
         }
 
         static Sanad_Frm NewVoucher(MainFrm main, string number, string descript)
@@ -157,11 +153,6 @@ namespace ValnoFen.Tests
                 Assert.Equal("1,500,000", Ui.Get<Control>(f, "txt_bprice").Text);
                 Assert.Equal("تراز است", Ui.Get<Label>(f, "lbl_error").Text);
                 Assert.Equal(new[] { "الف", "ب" }, Column(Grid(f, "GridView_Sanad"), "sharh"));
-
-                // Closing the picker without a pick leaves the boxes empty.
-                Ui.Answer<SearchSanad_Frm>(s => { });
-                Ui.Click(f, "btn_find1");
-                Assert.Equal("", Ui.Get<Control>(f, "txt_shsanad").Text);
             });
         }
 

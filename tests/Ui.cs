@@ -26,6 +26,7 @@ namespace ValnoFen.Tests
         static readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
         static readonly HashSet<Form> answered = new HashSet<Form>();
         static System.Windows.Forms.Timer timer;
+        static Exception answerError;
 
         /// <summary>Text and caption of every message box shown in this test.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -58,7 +59,10 @@ namespace ValnoFen.Tests
                         timer.Tick += (s, e) => AnswerDialogs();
                         timer.Start();
                     }
+                    answerError = null;
                     body();
+                    if (answerError != null)
+                        throw answerError;
                 }
                 catch (Exception e)
                 {
@@ -96,7 +100,8 @@ namespace ValnoFen.Tests
                 {
                     Action<Form> act = answers[i].Value;
                     answers.RemoveAt(i);
-                    act(form);
+                    try { act(form); }
+                    catch (Exception e) { answerError = answerError ?? e; }
                 }
                 else
                     Messages.Add("unanswered " + form.GetType().Name);

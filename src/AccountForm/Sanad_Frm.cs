@@ -144,7 +144,7 @@ namespace ValnoFen.AccountForm
         public void Empty()
         {
             txt_shsanad.Text = null;
-            txt_date_sanad.Text = null;
+            txt_date_sanad.Text = "";
             txt_descript.Text = null;
         }
         public void Shamsi_Date()
