@@ -434,7 +434,7 @@ namespace ValnoFen.Factor
                     //***** مبلغ کل
                     GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(GridView_Factor[6, GridView_Factor.CurrentRow.Index].Value) * Convert.ToInt32(GridView_Factor[7, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", ""));
                     //***** مالیات
-                    GridView_Factor[10, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(Convert.ToDouble(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) * 9 / 100);
+                    GridView_Factor[10, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) * 9 / 100;
                     //***** درصد تخفیف
                     percent = Convert.ToInt32(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) * Convert.ToInt32(GridView_Factor[9, GridView_Factor.CurrentRow.Index].Value) / 100;
                     //***** مبلغ نهایی
