@@ -18,6 +18,8 @@ namespace ValnoFen.Tests
                 Assert.Equal("2", Ui.Get<ToolStripStatusLabel>(main, "lbl_sanad").Text);
                 persianDate today = new persianDate(System.DateTime.Now);
                 Assert.Equal(today.taghvim() + today.CompletePrsDate(), Ui.Get<ToolStripStatusLabel>(main, "lbl_date").Text);
+                persianDate day = new persianDate(new System.DateTime(2026, 12, 14));
+                Assert.Equal("دوشنبه23 آذر 1405", day.taghvim() + day.CompletePrsDate());
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "btn_report_tarazname").Enabled);
                 Assert.Empty(Ui.Messages);
             });
