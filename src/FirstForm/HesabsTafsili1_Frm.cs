@@ -162,35 +162,6 @@ namespace ValnoFen.FirstForm
             catch (Exception) { }
         }
 
-        private Button Btn(string name, string text, Image image, int x, EventHandler click)
-        {
-            Button b = new Button();
-            b.Name = name;
-            b.Text = text;
-            b.Image = image;
-            b.ForeColor = Color.Black;
-            b.ImageAlign = ContentAlignment.MiddleRight;
-            b.TextAlign = ContentAlignment.MiddleLeft;
-            b.Location = new Point(x, 98);
-            b.Size = new Size(100, 43);
-            b.UseVisualStyleBackColor = true;
-            b.Click += click;
-            groupBox1.Controls.Add(b);
-            return b;
-        }
-        private void Field(Control c, string name, string label, int x, int y)
-        {
-            Label l = new Label();
-            l.AutoSize = true;
-            l.ForeColor = Color.Black;
-            l.Location = new Point(x + 205, y + 2);
-            l.Text = label;
-            c.Name = name;
-            c.Location = new Point(x, y);
-            c.Size = new Size(200, 27);
-            groupBox1.Controls.Add(c);
-            groupBox1.Controls.Add(l);
-        }
         private void InitializeComponent()
         {
             this.groupBox1 = new GroupBox();
@@ -211,17 +182,17 @@ namespace ValnoFen.FirstForm
             this.cmb_moin.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmb_moin.DisplayMember = "name_moin";
             this.cmb_moin.ValueMember = "code_moin";
-            Field(this.txt_code1, "txt_code1", "کد تفصیلی :", 330, 28);
-            Field(this.txt_name, "txt_name", "نام حساب :", 330, 62);
-            Field(this.cmb_moin, "cmb_moin", "حساب معین :", 20, 28);
-            Field(this.txt_code2, "txt_code2", "کد تفصیلی ۲ :", 20, 62);
-            this.btn_new = Btn("btn_new", "جدید", Properties.Resources.New, 510, this.btn_new_Click);
-            this.btn_save = Btn("btn_save", "ثبت", Properties.Resources.Save, 410, this.btn_save_Click);
+            FormLayout.Field(this.groupBox1, this.txt_code1, "txt_code1", "کد تفصیلی :", 330, 28);
+            FormLayout.Field(this.groupBox1, this.txt_name, "txt_name", "نام حساب :", 330, 62);
+            FormLayout.Field(this.groupBox1, this.cmb_moin, "cmb_moin", "حساب معین :", 20, 28);
+            FormLayout.Field(this.groupBox1, this.txt_code2, "txt_code2", "کد تفصیلی ۲ :", 20, 62);
+            this.btn_new = FormLayout.Btn(this.groupBox1, "btn_new", "جدید", Properties.Resources.New, 510, this.btn_new_Click);
+            this.btn_save = FormLayout.Btn(this.groupBox1, "btn_save", "ثبت", Properties.Resources.Save, 410, this.btn_save_Click);
             this.btn_save.Enabled = false;
-            this.btn_edit = Btn("btn_edit", "ویرایش", Properties.Resources.Edit, 310, this.btn_edit_Click);
-            this.btn_delete = Btn("btn_delete", "حذف", Properties.Resources.Delete, 210, this.btn_delete_Click);
-            this.btn_cancel = Btn("btn_cancel", "انصراف", Properties.Resources.cancels, 110, this.btn_cancel_Click);
-            this.btn_print = Btn("btn_print", "چاپ", Properties.Resources.ChapSanad, 10, this.btn_print_Click);
+            this.btn_edit = FormLayout.Btn(this.groupBox1, "btn_edit", "ویرایش", Properties.Resources.Edit, 310, this.btn_edit_Click);
+            this.btn_delete = FormLayout.Btn(this.groupBox1, "btn_delete", "حذف", Properties.Resources.Delete, 210, this.btn_delete_Click);
+            this.btn_cancel = FormLayout.Btn(this.groupBox1, "btn_cancel", "انصراف", Properties.Resources.cancels, 110, this.btn_cancel_Click);
+            this.btn_print = FormLayout.Btn(this.groupBox1, "btn_print", "چاپ", Properties.Resources.ChapSanad, 10, this.btn_print_Click);
             // 
             // GridView_Tafsili
             // 
