@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -8,6 +9,7 @@ namespace ValnoFen.Class
     public class DataBase
     {
         static readonly Regex InsertWithoutColumns = new Regex(@"^\s*Insert\s+Into\s+(\w+)\s+Values\s*\(", RegexOptions.IgnoreCase);
+        static readonly Dictionary<string, string> columns = new Dictionary<string, string>();
         public static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["ValnoFen"].ConnectionString;
         MySqlConnection con = new MySqlConnection(ConnectionString);
 
@@ -43,16 +45,21 @@ namespace ValnoFen.Class
 
         /// <summary>
         /// An Insert with no column list gives values for every column but the auto-increment ID,
-        /// so the table's other columns are named in their order.
+        /// so the table's other columns are named in their order (read once a table).
         /// </summary>
         string ColumnList(string query)
         {
             Match m = InsertWithoutColumns.Match(query);
             if (!m.Success)
                 return query;
-            MySqlCommand cmd = new MySqlCommand("Select group_concat(column_name order by ordinal_position) From information_schema.columns Where table_schema=database() and table_name=@table and extra not like '%auto_increment%'", con);
-            cmd.Parameters.AddWithValue("@table", m.Groups[1].Value);
-            return "Insert Into " + m.Groups[1].Value + " (" + cmd.ExecuteScalar() + ") Values(" + query.Substring(m.Length);
+            string table = m.Groups[1].Value;
+            if (!columns.ContainsKey(table))
+            {
+                MySqlCommand cmd = new MySqlCommand("Select group_concat(column_name order by ordinal_position) From information_schema.columns Where table_schema=database() and table_name=@table and extra not like '%auto_increment%'", con);
+                cmd.Parameters.AddWithValue("@table", table);
+                columns[table] = cmd.ExecuteScalar().ToString();
+            }
+            return "Insert Into " + table + " (" + columns[table] + ") Values(" + query.Substring(m.Length);
         }
     }
 }
