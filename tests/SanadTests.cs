@@ -53,34 +53,52 @@ namespace ValnoFen.Tests
             return f;
         }
 
-        // Enters one line: moin through SearchHesab_Frm (column 4), tafsili through SearchTafsili_Frm
-        // (column 6), then the description and amounts. Mono's bound grid drops values put into its
-        // new-row placeholder, so the placeholder is turned off and a blank table row at the bottom
-        // plays it: the line being entered is the last row, which the form numbers and skips
-        // (Count - 1) as it does the placeholder.
-        static string[] Line(Sanad_Frm f, string moin, string tafsili, string sharh, int bed, int bes)
+        // Presses the left button on a grid cell as the mouse does: the grid makes the cell current,
+        // and a second press on the current cell starts its edit.
+        static void Press(DataGridView g, int column, int row, int clicks)
+        {
+            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Ui.Call(g, "OnMouseDown", at);
+            Ui.Call(g, "OnMouseUp", at);
+        }
+
+        static void DoubleClick(DataGridView g, int column, int row)
+        {
+            Press(g, column, row, 1);
+            Press(g, column, row, 2);
+            Ui.Call(g, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        // A click on the cell, the text typed into its edit box, kept as the cursor moves on.
+        static void Type(DataGridView g, int column, int row, object text)
+        {
+            Press(g, column, row, 1);
+            g.BeginEdit(false);
+            g.EditingControl.Text = Convert.ToString(text);
+            g.EndEdit();
+        }
+
+        // Enters a line in the given grid row as the user does: the first line in the grid's empty
+        // row, the next one in the row below. A click into the row, a double-click on the account
+        // code picks the moin in SearchHesab_Frm, one on the account name picks the tafsili in
+        // SearchTafsili_Frm, then the description and the amounts are typed into their cells.
+        static string[] Line(Sanad_Frm f, int row, string moin, string tafsili, string sharh, int bed, int bes)
         {
             DataGridView g = Grid(f, "GridView_Sanad");
-            g.AllowUserToAddRows = false;
-            DataTable t = (DataTable)g.DataSource;
-            if (t.Rows.Count == 0)
-                t.Rows.Add(t.NewRow());
-            int row = t.Rows.Count - 1;
             string[] listed = null;
-            g.CurrentCell = g[4, row];
+            Press(g, 4, row, 1);
             Ui.Answer<SearchHesab_Frm>(s => Pick(s, "GridView_Col", "code_moin", moin, "GridView_Col_DoubleClick"));
-            Ui.Call(f, "GridView_Sanad_DoubleClick", null, EventArgs.Empty);
-            g.CurrentCell = g[6, row];
+            DoubleClick(g, 4, row);
             Ui.Answer<SearchTafsili_Frm>(s =>
             {
                 listed = Column(Grid(s, "GridView_Col"), "code_asli");
                 Pick(s, "GridView_Col", "HesabType", tafsili, "GridView_Col_DoubleClick");
             });
-            Ui.Call(f, "GridView_Sanad_DoubleClick", null, EventArgs.Empty);
-            g[7, row].Value = sharh;
-            g[8, row].Value = bed;
-            g[9, row].Value = bes;
-            t.Rows.Add(t.NewRow());
+            DoubleClick(g, 6, row);
+            Type(g, 7, row, sharh);
+            Type(g, 8, row, bed);
+            Type(g, 9, row, bes);
             return listed;
         }
 
@@ -99,18 +117,19 @@ namespace ValnoFen.Tests
                 Assert.Equal(new[] { "7|1403/01/15|فروش روز|0|0" }, Rows(TestDb.Query("Select sh_sanad,date_sanad,descript_sanad,pbedehkar,pbestankar From TblSanad")));
 
                 // The tafsili picker lists only the accounts of the line's moin.
-                Assert.Equal(new[] { "1101001", "1101002" }, Line(f, "1101", "صندوق شعبه", "دریافت نقدی", 150000, 0));
+                Assert.Equal(new[] { "1101001", "1101002" }, Line(f, 0, "1101", "صندوق شعبه", "دریافت نقدی", 150000, 0));
                 DataGridView g = Grid(f, "GridView_Sanad");
                 Assert.Equal("1|1101|صندوق شعبه", g[1, 0].Value + "|" + g[4, 0].Value + "|" + g[6, 0].Value);
                 Assert.Equal("//صندوق", Ui.Get<Label>(f, "lbl_hesab").Text);
-                Assert.Equal(new[] { "4101001" }, Line(f, "4101", "فروش نقدی", "فروش", 0, 150000));
+                Assert.Equal(new[] { "4101001" }, Line(f, 1, "4101", "فروش نقدی", "فروش", 0, 150000));
                 Assert.Equal("2", Convert.ToString(g[1, 1].Value));
 
                 Ui.Click(f, "btn_taid");
                 Assert.Equal("تراز است", Ui.Get<Label>(f, "lbl_error").Text);
                 Assert.Contains(Ui.Messages, m => m.Contains("تایید و ثبت سند"));
-                Assert.Equal(new[] { "1|7|1101|صندوق شعبه|دریافت نقدی|150000|0", "2|7|4101|فروش نقدی|فروش|0|150000" },
-                    Rows(TestDb.Query("Select radif,sh_sanad,code_moin,name_hesab,sharh,price_bed,price_bes From TblSanad_Details Order By radif")));
+                // Exactly the two lines entered, each under its own tafsili account.
+                Assert.Equal(new[] { "1|7|1101002|1101|صندوق شعبه|دریافت نقدی|150000|0", "2|7|4101001|4101|فروش نقدی|فروش|0|150000" },
+                    Rows(TestDb.Query("Select radif,sh_sanad,code_asli,code_moin,name_hesab,sharh,price_bed,price_bes From TblSanad_Details Order By ID")));
                 Assert.Equal(new[] { "150000|150000" }, Rows(TestDb.Query("Select pbedehkar,pbestankar From TblSanad")));
 
                 // Found again by its number in a fresh form.
@@ -163,8 +182,8 @@ namespace ValnoFen.Tests
             {
                 MainFrm main = Start();
                 Sanad_Frm f = NewVoucher(main, "9", "ناتراز");
-                Line(f, "1101", "صندوق مرکزی", "بدهکار", 1000, 0);
-                Line(f, "4101", "فروش نقدی", "بستانکار", 0, 999);
+                Line(f, 0, "1101", "صندوق مرکزی", "بدهکار", 1000, 0);
+                Line(f, 1, "4101", "فروش نقدی", "بستانکار", 0, 999);
                 Ui.Click(f, "btn_taid");
                 Assert.Equal("تراز نیست", Ui.Get<Label>(f, "lbl_error").Text);
                 Assert.Equal("999", Ui.Get<Control>(f, "txt_sprice").Text);
@@ -182,8 +201,8 @@ namespace ValnoFen.Tests
             {
                 MainFrm main = Start();
                 Sanad_Frm f = NewVoucher(main, "1", "فروش");
-                Line(f, "1101", "صندوق مرکزی", "نقد", 500, 0);
-                Line(f, "4101", "فروش نقدی", "فروش", 0, 500);
+                Line(f, 0, "1101", "صندوق مرکزی", "نقد", 500, 0);
+                Line(f, 1, "4101", "فروش نقدی", "فروش", 0, 500);
                 Ui.Click(f, "btn_taid");
                 Assert.Equal(new[] { "0|1101|صندوق|500|0", "0|4101|فروش کالا|0|500" }, Rows(TestDb.Query("Select * From TblTaraz Order By code_moin")));
 
@@ -195,8 +214,8 @@ namespace ValnoFen.Tests
                 // A second voucher pays 200 back out of cash: each moin sums both vouchers, and
                 // 2101, with no line, gets no row.
                 Sanad_Frm g = NewVoucher(main, "2", "برگشت");
-                Line(g, "4101", "فروش نقدی", "برگشت فروش", 200, 0);
-                Line(g, "1101", "صندوق شعبه", "پرداخت", 0, 200);
+                Line(g, 0, "4101", "فروش نقدی", "برگشت فروش", 200, 0);
+                Line(g, 1, "1101", "صندوق شعبه", "پرداخت", 0, 200);
                 Ui.Click(g, "btn_taid");
                 string[] expected = { "1101|صندوق|500|200", "4101|فروش کالا|200|500" };
                 Assert.Equal(expected, Rows(TestDb.Query("Select code_moin,name_moin,price_bed,price_bes From TblTaraz Order By code_moin")));

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using ValnoFen.SearchForm;
 using ValnoFen.ReportForm;
@@ -226,6 +227,8 @@ namespace ValnoFen.AccountForm
             dbs.disconnect();
             SearchSanad_Frm frm = new SearchSanad_Frm();
             frm.ShowDialog();
+            if (frm.sh_sanad == null)
+                return;
             txt_shsanad.Text = frm.sh_sanad;
             sh_sanad = frm.sh_sanad;
             txt_date_sanad.Text = frm.date_sanad;
@@ -258,6 +261,15 @@ namespace ValnoFen.AccountForm
         private void GridView_Sanad_DoubleClick(object sender, EventArgs e)
         {
             dbs.disconnect();
+            // The edit the double-click started is ended first, so closing the search window
+            // does not write the edit's text back over the picked value. A blank row the grid
+            // shows past the end of its table (Mono adds such rows) cannot hold a line.
+            GridView_Sanad.EndEdit();
+            if (GridView_Sanad.CurrentRow.DataBoundItem == null)
+            {
+                GridView_Sanad.CancelEdit();
+                return;
+            }
             if (Convert.ToInt32(GridView_Sanad.CurrentCell.ColumnIndex) == 4)
             {
                 SearchHesab_Frm frm = new SearchHesab_Frm();
@@ -265,16 +277,10 @@ namespace ValnoFen.AccountForm
                 GridView_Sanad[4, GridView_Sanad.CurrentRow.Index].Value = frm.sh_moin;
                 code_moin = frm.sh_moin;
                 ListHesab();
-                // Row numbers: with only the placeholder row the first line is 1; otherwise the
-                // last grid row, the placeholder, gets Rows.Count. For example, with 3 entered
-                // lines plus the placeholder it gets 4.
-                if (GridView_Sanad.Rows.Count == 1)
-                    GridView_Sanad.Rows[0].Cells[1].Value = 1;
-                else
-                {
-                    txt_radif.Text = GridView_Sanad.Rows.Count.ToString();
-                    GridView_Sanad.Rows[GridView_Sanad.Rows.Count - 1].Cells[1].Value = Convert.ToInt32(txt_radif.Text);
-                }
+                // The row being entered is numbered after the lines above it that hold an account
+                // code, so blank rows the grid adds are not counted: the first line gets 1.
+                txt_radif.Text = (GridView_Sanad.Rows.Cast<DataGridViewRow>().Count(r => r.Index < GridView_Sanad.CurrentRow.Index && Convert.ToString(r.Cells[4].Value) != "") + 1).ToString();
+                GridView_Sanad[1, GridView_Sanad.CurrentRow.Index].Value = Convert.ToInt32(txt_radif.Text);
             }
             else if (Convert.ToInt32(GridView_Sanad.CurrentCell.ColumnIndex) == 6)
             {
@@ -285,6 +291,8 @@ namespace ValnoFen.AccountForm
                 frm1.ShowDialog();
                 GridView_Sanad[6, GridView_Sanad.CurrentRow.Index].Value = frm1.name_moin;
                 code_asli = frm1.code_asli;
+                // Each line keeps its own tafsili code in the hidden column 3 (code_asli).
+                GridView_Sanad[3, GridView_Sanad.CurrentRow.Index].Value = code_asli;
             }
 
         }
@@ -292,11 +300,13 @@ namespace ValnoFen.AccountForm
         {
             int sum = 0;
             int sum2 = 0;
-            // Stops at Count - 1 to skip the grid's new-row placeholder, which holds no entered
-            // line. Blank debit or credit cells are written back as 0 so the later conversions and
-            // the saved rows see a number.
+            // Stops at Count - 1 to skip the grid's new-row placeholder, and passes over rows with
+            // no account code, which hold no entered line. Blank debit or credit cells are written
+            // back as 0 so the later conversions and the saved rows see a number.
             for (int i = 0; i < GridView_Sanad.Rows.Count - 1; i++)
             {
+                if (Convert.ToString(GridView_Sanad.Rows[i].Cells[4].Value) == "")
+                    continue;
                 if(GridView_Sanad.Rows[i].Cells[8].Value.ToString() == "")
                 {
                     GridView_Sanad.Rows[i].Cells[8].Value = 0;
@@ -346,12 +356,13 @@ namespace ValnoFen.AccountForm
             if (lbl_error.Text == "تراز است")
             {
                 dbs.connect();
-                // Same Count - 1 bound as Sum_Price, so only entered lines are inserted. Each
-                // detail row takes the single code_asli held by the form, the one last picked in
-                // the column-6 search, not a value per row.
+                // Same rows as Sum_Price, so only entered lines are inserted. Each detail row takes
+                // its own code_asli from column 3, set by the column-6 search.
                 for (int i = 0; i < GridView_Sanad.Rows.Count - 1; i++)
                 {
-                    dbs.docommand("Insert Into TblSanad_Details Values('" + SqlText(GridView_Sanad.Rows[i].Cells[1].Value) + "','" + SqlText(txt_shsanad.Text) + "','" + SqlText(code_asli) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[4].Value) + "',N'" + SqlText(GridView_Sanad.Rows[i].Cells[6].Value) + "',N'" + SqlText(GridView_Sanad.Rows[i].Cells[7].Value) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[8].Value) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[9].Value) + "')");
+                    if (Convert.ToString(GridView_Sanad.Rows[i].Cells[4].Value) == "")
+                        continue;
+                    dbs.docommand("Insert Into TblSanad_Details Values('" + SqlText(GridView_Sanad.Rows[i].Cells[1].Value) + "','" + SqlText(txt_shsanad.Text) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[3].Value) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[4].Value) + "',N'" + SqlText(GridView_Sanad.Rows[i].Cells[6].Value) + "',N'" + SqlText(GridView_Sanad.Rows[i].Cells[7].Value) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[8].Value) + "','" + SqlText(GridView_Sanad.Rows[i].Cells[9].Value) + "')");
                     // Writes the same header totals on every pass; the result equals one update
                     // after the loop. The commas are stripped because the totals may carry group
                     // separators.
