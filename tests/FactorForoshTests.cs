@@ -192,11 +192,15 @@ namespace ValnoFen.Tests
                 AddLine(f, "2", "102", "2", "1000", "0");
                 Assert.Equal(2, Stock("102"));
 
-                // more than the stock holds: refused, the stock stays (the line itself is still written)
+                // more than the stock holds: refused with no success after it; no line is stored,
+                // and the stock and the invoice total stay
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("موجودی انبار منفی"));
+                Assert.Equal("3,270", Ui.Get<Control>(f, "txt_sprice").Text);
                 AddLine(f, "3", "101", "16", "100", "0");
-                Assert.Contains(Ui.Messages, m => m.Contains("موجودی انبار منفی"));
+                Assert.Contains("موجودی انبار منفی", Ui.Messages.Last());
                 Assert.Equal(15, Stock("101"));
+                Assert.Empty(TestDb.Query("Select * From TblSellFactor_Details Where radif=3").Rows);
+                Assert.Equal("3,270", Ui.Get<Control>(f, "txt_sprice").Text);
 
                 // removing line 1 gives its 5 back
                 Select(Ui.Get<DataGridView>(f, "GridView_Factor"), 1, "1");
@@ -205,7 +209,7 @@ namespace ValnoFen.Tests
                 Assert.Equal(20, Stock("101"));
                 Assert.Equal(2, Stock("102"));
                 Assert.Empty(TestDb.Query("Select * From TblSellFactor_Details Where radif=1").Rows);
-                Assert.Equal("3,924", Ui.Get<Control>(f, "txt_sprice").Text);
+                Assert.Equal("2,180", Ui.Get<Control>(f, "txt_sprice").Text);
                 Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("unanswered"));
             });
         }

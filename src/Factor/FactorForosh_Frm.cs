@@ -392,6 +392,8 @@ namespace ValnoFen.Factor
         {
             ValnoFen.SearchForm.SearchSellFactor_Frm f = new SearchForm.SearchSellFactor_Frm();
             f.ShowDialog();
+            if (f.sh_factor == null)
+                return;
             sh_factor = f.sh_factor;
             txt_code_seller.Text = f.code_seller;
             txt_seller.Text = f.seller;
@@ -510,18 +512,20 @@ namespace ValnoFen.Factor
         /// <summary>
         /// کاهش دادن موجودی انبار به علت فروش و کالا
         /// </summary>
-        public void DeleteAnbar()
+        public bool DeleteAnbar()
         {
             DataTable dt = new DataTable();
+            bool refused = false;
             dbs.connect();
             dt = dbs.select("Select * From TblAnbar Where code_cala='" + SqlText(txt_code_cala.Text) + "'");
             if (dt.Rows.Count > 0)
             {
                 // Column 2 of TblAnbar is the stock quantity. If the new quantity would fall below
-                // zero, only a message is shown and the stock row is left unchanged. A code with
-                // no TblAnbar row changes nothing.
+                // zero, a message is shown, the stock row is left unchanged and false is returned.
+                // A code with no TblAnbar row changes nothing.
                 mojodi_anbar = Convert.ToInt32(dt.Rows[0][2]) - Convert.ToInt32(txt_count.Text);
-                if (mojodi_anbar < 0)
+                refused = mojodi_anbar < 0;
+                if (refused)
                     MessageBox.Show("کاربر محترم موجودی انبار منفی می شود و این امکان پذیر نیست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
                 {
@@ -530,14 +534,16 @@ namespace ValnoFen.Factor
                 }
             }
             dbs.disconnect();
+            return !refused;
         }
 
         /// <summary>
         /// اجرای ویرایش و کاهش و افزایش موجودی انبار
         /// </summary>
-        public void UpdateAnbar()
+        public bool UpdateAnbar()
         {
                 DataTable dt = new DataTable();
+                bool refused = false;
                 dbs.connect();
                 dt = dbs.select("Select * From TblAnbar Where code_cala='" + SqlText(txt_code_cala.Text) + "'");
                 if (dt.Rows.Count > 0)
@@ -546,7 +552,8 @@ namespace ValnoFen.Factor
                     // 17, old line 5, new 8, so 17 + 5 − 8 = 14. This relies on premojodi having
                     // been set by RowIndex for the same row.
                     mojodi_anbar = Convert.ToInt32(dt.Rows[0][2]) + Convert.ToInt32(premojodi) - Convert.ToInt32(txt_count.Text);
-                    if (mojodi_anbar < 0)
+                    refused = mojodi_anbar < 0;
+                    if (refused)
                         MessageBox.Show("کاربر محترم موجودی انبار منفی می شود و این امکان پذیر نیست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                     {
@@ -554,7 +561,7 @@ namespace ValnoFen.Factor
                     }
                 }
                 dbs.disconnect();
-            
+                return !refused;
         }
 
         /// <summary>
@@ -583,18 +590,17 @@ namespace ValnoFen.Factor
             // Recalculates first, so the stored amounts match count, price and percent even if the
             // user skipped the calculation boxes.
             AccountPrice();
+            // The stock is taken before the line is inserted: a line the stock refuses is not
+            // stored. DeleteAnbar reads the item code and count from the boxes.
+            if (!DeleteAnbar())
+                return;
             dbs.connect();
-            // The detail row is inserted before DeleteAnbar checks stock. A refused stock change
-            // does not remove the inserted line.
             dbs.docommand("Insert Into TblSellFactor_Details Values('" + SqlText(txt_id.Text) + "','" + SqlText(txt_shfactor.Text) + "','" + SqlText(txt_code_cala.Text) + "',N'" + SqlText(txt_name_cala.Text) + "',N'" + SqlText(txt_des_cala.Text) + "','" + SqlText(txt_count.Text) + "','" + SqlText(txt_price.Text.Replace(",", "")) + "','" + SqlText(txt_price_col.Text.Replace(",", "")) + "','" + SqlText(txt_percent.Text) + "','" + SqlText(txt_malyat.Text.Replace(",", "")) + "','" + SqlText(txt_price_result.Text.Replace(",", "")) + "')");
             dbs.disconnect();
 
             FullGrid_FactorDetails();
             txt_id.Focus();
             Sum_Factor();
-            // Must run before Empty, because it reads the item code and count from the boxes that
-            // Empty clears.
-            DeleteAnbar();
             Empty();
             MessageBox.Show("کاربر محترم کالا با موفقیت ثبت شد", "پیغام", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -744,6 +750,10 @@ namespace ValnoFen.Factor
         private void btn_update_Click(object sender, EventArgs e)
         {
             AccountPrice();
+            // The stock is changed first, with premojodi from the row selection: a change the
+            // stock refuses leaves the line as it was.
+            if (!UpdateAnbar())
+                return;
             dbs.connect();
             // The WHERE clause uses id_cala, so a row must have been selected in the grid first.
             // Without a selection, this updates whatever ID was loaded last.
@@ -753,9 +763,6 @@ namespace ValnoFen.Factor
             FullGrid_FactorDetails();
             txt_id.Focus();
             Sum_Factor();
-            // Uses premojodi from the row selection. The boxes must not be cleared before this
-            // call.
-            UpdateAnbar();
             Empty();
             MessageBox.Show("کاربر محترم ویرایش کالا با موفقیت انجام شد", "پیغام", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

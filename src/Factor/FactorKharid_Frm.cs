@@ -331,11 +331,14 @@ namespace ValnoFen.Factor
                 Info(text);
         }
 
-        /// <summary>Adds the line and raises the goods' stock by its count.</summary>
+        /// <summary>Raises the goods' stock by the line's count and adds the line; a refused stock
+        /// change stores nothing.</summary>
         private void btn_add_Click(object sender, EventArgs e)
         {
-            Exec("Insert Into TblBuyFactor_Details (radif,sh_factor,code_cala,name_cala,descript_cala,count,price,price_col,percents,malyat,price_result) Values(@r,@s,@c,@n,@d,@k,@p,@pc,@pe,@m,@pr)", Line());
-            Stock(txt_code_cala.Text, N(txt_count));
+            MySqlParameter[] p = Line();
+            if (!Stock(txt_code_cala.Text, N(txt_count)))
+                return;
+            Exec("Insert Into TblBuyFactor_Details (radif,sh_factor,code_cala,name_cala,descript_cala,count,price,price_col,percents,malyat,price_result) Values(@r,@s,@c,@n,@d,@k,@p,@pc,@pe,@m,@pr)", p);
             Refresh_Lines("کاربر محترم کالا با موفقیت ثبت شد");
         }
 
