@@ -115,6 +115,7 @@ namespace ValnoFen.Tests
                 MainFrm main = Start();
                 Sanad_Frm f = NewVoucher(main, "7", "فروش روز");
                 Assert.Equal(new[] { "7|1403/01/15|فروش روز|0|0" }, Rows(TestDb.Query("Select sh_sanad,date_sanad,descript_sanad,pbedehkar,pbestankar From TblSanad")));
+                Assert.Equal("1", Ui.Get<ToolStripStatusLabel>(main, "lbl_sanad").Text);
 
                 // The tafsili picker lists only the accounts of the line's moin.
                 Assert.Equal(new[] { "1101001", "1101002" }, Line(f, 0, "1101", "صندوق شعبه", "دریافت نقدی", 150000, 0));

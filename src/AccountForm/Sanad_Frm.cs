@@ -125,8 +125,10 @@ namespace ValnoFen.AccountForm
             dbs.connect();
             dt = dbs.select("Select * From TblSanad");
             dbs.disconnect();
-            // Only the row count is used, to show how many vouchers are stored.
+            // Only the row count is used, to show how many vouchers are stored, here and in the
+            // main window's status bar.
             lbl_count.Text = dt.Rows.Count.ToString();
+            (MdiParent as MainFrm)?.Count_Sanad();
         }
         public void Enable_Btn()
         {
