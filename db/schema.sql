@@ -11,7 +11,7 @@ CREATE TABLE TblUsers (
   name VARCHAR(100),
   family VARCHAR(100),
   username VARCHAR(50),
-  password VARCHAR(50)
+  password VARCHAR(100)
 );
 
 -- One row a user; columns 2 to 79 are read by position (57-71 and 73-75 hold the places of parts
@@ -227,6 +227,7 @@ CREATE VIEW View_FaktorKharid AS
 CREATE VIEW View_Anbar AS
   SELECT code_cala, name_cala, mojodi FROM TblAnbar;
 
--- The first user: admin / admin, with every permission.
-INSERT INTO TblUsers (name, family, username, password) VALUES ('مدیر', 'سیستم', 'admin', 'admin');
+-- The first user: admin / admin (the password as its salted hash, see src/Class/Password.cs), with
+-- every permission.
+INSERT INTO TblUsers (name, family, username, password) VALUES ('مدیر', 'سیستم', 'admin', 'UukP7Ao4AhJXNhNOhZVMyA==:0Plq/HsjyJAGAQrakGnC8Q/ct3ZAFyFH9pbbz/GyTfg=');
 INSERT INTO TblPermission VALUES (1, 'admin', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);

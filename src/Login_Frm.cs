@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using ValnoFen.Class;
+using MySqlConnector;
 
 namespace ValnoFen
 {
@@ -33,26 +35,33 @@ namespace ValnoFen
         {
             MainFrm m = new MainFrm();
             dbs.connect();
-            if (txt_username.Text.Contains("'") == true || txt_username.Text.Contains("and") == true || txt_username.Text.Contains("=") == true)
+            if (txt_username.Text.Contains("'") == true || txt_username.Text.Contains("=") == true)
             {
                 MessageBox.Show("کاربر محترم کاراکتر وارد شده غیرقابل قبول می باشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dbs.disconnect();
             }
             else
             {
-                dt = dbs.select("Select * From TblUsers Where username='" + txt_username.Text + "' and password='" + txt_password.Text.Replace("'", "''") + "'");
-                if (dt.Rows.Count > 0)
+                try
                 {
-                    Class.Class_Variable.name = dt.Rows[0][1] + " " + dt.Rows[0][2];
+                    dt = dbs.select("Select * From TblUsers Where username=@username", new MySqlParameter("@username", txt_username.Text));
+                }
+                finally
+                {
+                    dbs.disconnect();
+                }
+                // Column 4 holds the password's salted hash (Class.Password).
+                System.Data.DataRow user = dt.Rows.Cast<System.Data.DataRow>().FirstOrDefault(r => Class.Password.Verify(txt_password.Text, r[4].ToString()));
+                if (user != null)
+                {
+                    Class.Class_Variable.name = user[1] + " " + user[2];
                     Class.Class_Variable.username = txt_username.Text;
                     this.Hide();
                     m.Show();
-                    dbs.disconnect();
                 }
                 else
                 {
                     MessageBox.Show("کاربر محترم نام کاربری یا رمز عبور اشتباه می باشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    dbs.disconnect();
                 }
             }
         }

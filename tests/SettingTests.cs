@@ -38,23 +38,24 @@ namespace ValnoFen.Tests
                 Assert.Equal(78, cols.Length);
                 // positions 2, 27, 52, 72, 79 granted; the other items MainFrm reads stay off
                 int[] chosen = { 2, 27, 52, 72, 79 };
-                NewUser_Frm f = OpenNewUser("علی", "ali", "pw1");
+                // A username may hold "and"; the password is stored only as its hash.
+                NewUser_Frm f = OpenNewUser("علی", "andisheh", "pw1");
                 CheckedListBox list = Ui.Get<CheckedListBox>(f, "chk_permission");
                 Assert.Equal(cols, list.Items.Cast<object>().Select(o => o.ToString()).ToArray());
                 foreach (int p in chosen) list.SetItemChecked(p - 2, true);
                 Ui.Click(f, "btn_save");
 
-                DataTable u = TestDb.Query("Select name, family, password From TblUsers Where username='ali'");
+                DataTable u = TestDb.Query("Select name, family, password From TblUsers Where username='andisheh'");
                 Assert.Equal(1, u.Rows.Count);
                 Assert.Equal("علی", u.Rows[0][0]);
                 Assert.Equal("رضایی", u.Rows[0][1]);
-                Assert.Equal("pw1", u.Rows[0][2]);
-                DataTable p0 = TestDb.Query("Select * From TblPermission Where username='ali'");
+                Assert.DoesNotContain("pw1", (string)u.Rows[0][2]);
+                DataTable p0 = TestDb.Query("Select * From TblPermission Where username='andisheh'");
                 Assert.Equal(1, p0.Rows.Count);
                 for (int i = 2; i < p0.Columns.Count; i++)
                     Assert.Equal(chosen.Contains(i), Convert.ToBoolean(p0.Rows[0][i]));
 
-                MainFrm m = Ui.Login("ali", "pw1");
+                MainFrm m = Ui.Login("andisheh", "pw1");
                 Assert.Equal("علی رضایی", ValnoFen.Class.Class_Variable.name);
                 string[] on = { "btn_hgroup", "btn_pfactor", "btn_anbar", "new_user", "btn_report_tarazname" };
                 string[] off = { "btn_hcol", "btn_hmoin", "btn_htafsili", "btn_hesabcol", "btn_kfactor", "btn_sanad",

@@ -45,7 +45,7 @@ namespace ValnoFen.Setting
             dbs.connect();
             dbs.docommand("Insert Into TblUsers (name, family, username, password) Values (@name, @family, @username, @password)",
                 new MySqlParameter("@name", txt_name.Text), new MySqlParameter("@family", txt_family.Text),
-                new MySqlParameter("@username", txt_username.Text), new MySqlParameter("@password", txt_password.Text));
+                new MySqlParameter("@username", txt_username.Text), new MySqlParameter("@password", Class.Password.Hash(txt_password.Text)));
 
             string cols = "username", vals = "@username";
             List<MySqlParameter> prm = new List<MySqlParameter>();
