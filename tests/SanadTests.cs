@@ -139,6 +139,20 @@ namespace ValnoFen.Tests
                 Ui.Key(again, "txt_shsanad", Keys.Enter);
                 Assert.Equal("فروش روز", Ui.Get<Control>(again, "txt_descript").Text);
                 Assert.Equal(new[] { "دریافت نقدی", "فروش" }, Column(Grid(again, "GridView_Sanad"), "sharh"));
+                // Approving the loaded voucher again stores its lines once.
+                Ui.Click(again, "btn_taid");
+                Assert.Equal(2, TestDb.Query("Select * From TblSanad_Details").Rows.Count);
+                // Delete takes the voucher on screen: none after a new one is cancelled, and a
+                // voucher saved after the loaded one is that one.
+                Ui.Click(again, "btn_new");
+                Ui.Click(again, "btn_cancel");
+                Ui.Click(again, "btn_delete");
+                Ui.Click(again, "btn_new");
+                Ui.Set(again, "txt_shsanad", "8");
+                Ui.Click(again, "btn_save");
+                Ui.Click(again, "btn_delete");
+                Assert.Equal(new[] { "7" }, Rows(TestDb.Query("Select sh_sanad From TblSanad")));
+                Assert.Equal(2, TestDb.Query("Select * From TblSanad_Details").Rows.Count);
                 Ui.Set(again, "txt_shsanad", "70");
                 Ui.Key(again, "txt_shsanad", Keys.Enter);
                 Assert.Contains(Ui.Messages, m => m.Contains("سندی با این شماره وجود ندارد"));
@@ -185,6 +199,14 @@ namespace ValnoFen.Tests
                 Sanad_Frm f = NewVoucher(main, "9", "ناتراز");
                 Line(f, 0, "1101", "صندوق مرکزی", "بدهکار", 1000, 0);
                 Line(f, 1, "4101", "فروش نقدی", "بستانکار", 0, 999);
+                // Searches closed without a pick, the account search after a double-click on its
+                // empty result, leave the line as it was.
+                DataGridView g = Grid(f, "GridView_Sanad");
+                Ui.Answer<SearchHesab_Frm>(s => { Ui.Set(s, "txt_msearch", "هیچ"); Ui.Call(s, "GridView_Col_DoubleClick", null, EventArgs.Empty); });
+                DoubleClick(g, 4, 0);
+                Ui.Answer<SearchTafsili_Frm>(s => { });
+                DoubleClick(g, 6, 0);
+                Assert.Equal("1101|1101001|صندوق مرکزی", g[4, 0].Value + "|" + g[3, 0].Value + "|" + g[6, 0].Value);
                 Ui.Click(f, "btn_taid");
                 Assert.Equal("تراز نیست", Ui.Get<Label>(f, "lbl_error").Text);
                 Assert.Equal("999", Ui.Get<Control>(f, "txt_sprice").Text);

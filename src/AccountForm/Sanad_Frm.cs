@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ValnoFen.SearchForm;
 using ValnoFen.ReportForm;
 using ValnoFen.Class;
+using MySqlConnector;
 
 namespace ValnoFen.AccountForm
 {
@@ -149,6 +150,7 @@ namespace ValnoFen.AccountForm
             txt_shsanad.Text = null;
             txt_date_sanad.Text = "";
             txt_descript.Text = null;
+            sh_sanad = null;
         }
         public void Shamsi_Date()
         {
@@ -183,6 +185,7 @@ namespace ValnoFen.AccountForm
             // when final approval runs.
             dbs.docommand("Insert Into TblSanad Values('" + SqlText(txt_shsanad.Text) + "','" + SqlText(txt_date_sanad.Text) + "',N'" + SqlText(txt_descript.Text) + "','" + 0 + "','" + 0 + "')");
             dbs.disconnect();
+            sh_sanad = txt_shsanad.Text;
             Disable_Btn();
             FullGrid_Sanad();
             // Disable_Btn turns on edit and delete without checking rights, so the permission pass
@@ -193,8 +196,8 @@ namespace ValnoFen.AccountForm
         private void btn_edit_Click(object sender, EventArgs e)
         {
             dbs.connect();
-            // Keyed on the sh_sanad field, which is set by a search or an Enter lookup, not on the
-            // number currently typed in the box.
+            // Keyed on the sh_sanad field, which is set by a search, an Enter lookup or a save and
+            // cleared with the boxes, not on the number currently typed in the box.
             dbs.docommand("Update TblSanad Set date_sanad='" + SqlText(txt_date_sanad.Text) + "',descript_sanad=N'" + SqlText(txt_descript.Text) + "' Where sh_sanad='" + SqlText(sh_sanad) + "'");
             dbs.disconnect();
             Disable_Btn();
@@ -276,6 +279,8 @@ namespace ValnoFen.AccountForm
             {
                 SearchHesab_Frm frm = new SearchHesab_Frm();
                 frm.ShowDialog();
+                if (frm.sh_moin == null)
+                    return;
                 GridView_Sanad[4, GridView_Sanad.CurrentRow.Index].Value = frm.sh_moin;
                 code_moin = frm.sh_moin;
                 ListHesab();
@@ -291,6 +296,8 @@ namespace ValnoFen.AccountForm
                 // this reads it; an empty cell makes the call throw.
                 frm1.sh_moin = GridView_Sanad[4, GridView_Sanad.CurrentRow.Index].Value.ToString();
                 frm1.ShowDialog();
+                if (frm1.code_asli == null)
+                    return;
                 GridView_Sanad[6, GridView_Sanad.CurrentRow.Index].Value = frm1.name_moin;
                 code_asli = frm1.code_asli;
                 // Each line keeps its own tafsili code in the hidden column 3 (code_asli).
@@ -358,8 +365,11 @@ namespace ValnoFen.AccountForm
             if (lbl_error.Text == "تراز است")
             {
                 dbs.connect();
-                // Same rows as Sum_Price, so only entered lines are inserted. Each detail row takes
-                // its own code_asli from column 3, set by the column-6 search.
+                // The grid holds all the voucher's lines, so its stored lines are replaced: lines
+                // loaded from the database or approved before are not stored twice. Same rows as
+                // Sum_Price, so only entered lines are inserted. Each detail row takes its own
+                // code_asli from column 3, set by the column-6 search.
+                dbs.docommand("Delete From TblSanad_Details Where sh_sanad=@sh_sanad", new MySqlParameter("@sh_sanad", txt_shsanad.Text));
                 for (int i = 0; i < GridView_Sanad.Rows.Count - 1; i++)
                 {
                     if (Convert.ToString(GridView_Sanad.Rows[i].Cells[4].Value) == "")

@@ -62,6 +62,8 @@ namespace ValnoFen.SearchForm
 
         private void GridView_Col_DoubleClick(object sender, EventArgs e)
         {
+            if (GridView_Col.CurrentRow == null)
+                return;
             sh_moin = GridView_Col[1, GridView_Col.CurrentRow.Index].Value.ToString();
             name_moin = GridView_Col[4, GridView_Col.CurrentRow.Index].Value.ToString();
             this.Close();
