@@ -158,6 +158,15 @@ namespace ValnoFen.Tests
                 Ui.Key(f, "txt_shfactor", Keys.Enter);
                 Assert.Contains(Ui.Messages, m => m.Contains("فاکتور فروشی با این شماره وجود ندارد"));
 
+                // A double-click on an empty search result picks nothing.
+                Ui.Answer<SearchSellFactor_Frm>(s =>
+                {
+                    Ui.Set(s, "txt_search", "هیچ");
+                    Ui.Call(s, "GridView_Factor_DoubleClick", null, EventArgs.Empty);
+                });
+                Ui.Click(f, "btn_find1");
+                Assert.Equal("500", Ui.Get<string>(f, "sh_factor"));
+
                 int found = -1;
                 Ui.Answer<SearchSellFactor_Frm>(s =>
                 {
@@ -211,6 +220,16 @@ namespace ValnoFen.Tests
                 Assert.Empty(TestDb.Query("Select * From TblSellFactor_Details Where radif=1").Rows);
                 Assert.Equal("2,180", Ui.Get<Control>(f, "txt_sprice").Text);
                 Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("unanswered"));
+
+                // the saved invoice renamed keeps its lines, and deleted it gives their stock back
+                Ui.Set(f, "txt_shfactor", "601");
+                Ui.Click(f, "btn_edit");
+                Assert.Equal("601", TestDb.Query("Select sh_factor From TblSellFactor_Details").Rows[0][0]);
+                Ui.Click(f, "btn_delete");
+                Assert.Equal(4, Stock("102"));
+                Assert.Equal(20, Stock("101"));
+                Assert.Empty(TestDb.Query("Select * From TblSellFactor_Details").Rows);
+                Assert.Empty(TestDb.Query("Select * From TblSellFactor").Rows);
             });
         }
 
@@ -229,6 +248,8 @@ namespace ValnoFen.Tests
                     new[] { "code_cala", "name_cala", "count", "price", "price_col", "percents", "malyat", "price_result" }.Select(c => line[c] is string ? line[c] : (object)Convert.ToInt32(line[c])).ToArray());
                 // the invoice total is the sum of its lines' final prices, also when found again
                 Assert.Equal("3,712", Ui.Get<Control>(f, "txt_sprice").Text);
+                // a cleared price box is no error
+                Ui.Set(f, "txt_price", "");
                 Ui.Key(f, "txt_shfactor", Keys.Enter);
                 Assert.Equal("3,712", Ui.Get<Control>(f, "txt_sprice").Text);
             });

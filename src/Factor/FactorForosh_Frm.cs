@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using MySqlConnector;
 
 namespace ValnoFen.Factor
 {
@@ -280,6 +281,8 @@ namespace ValnoFen.Factor
             // column.
             dbs.docommand("Insert Into TblSellFactor Values('" + SqlText(txt_code_seller.Text) + "',N'" + SqlText(txt_seller.Text) + "','" + SqlText(txt_shfactor.Text) + "','" + SqlText(txt_date_factor.Text) + "',N'" + SqlText(txt_descript.Text) + "')");
             dbs.disconnect();
+            // The saved invoice is the one shown, so it becomes the key for edit, delete and print.
+            sh_factor = txt_shfactor.Text;
             Disable_Btn();
             CountRows();
             Empty();
@@ -296,9 +299,12 @@ namespace ValnoFen.Factor
         {
             dbs.connect();
             // The WHERE clause uses the invoice number that was loaded into the sh_factor field,
-            // not the textbox. This lets the invoice number itself be changed by this update.
+            // not the textbox. This lets the invoice number itself be changed by this update; the
+            // lines follow it, and the new number becomes the key.
             dbs.docommand("Update TblSellFactor Set code_seller='" + SqlText(txt_code_seller.Text) + "',name_seller=N'" + SqlText(txt_seller.Text) + "',sh_factor='" + SqlText(txt_shfactor.Text) + "',date_factor='" + SqlText(txt_date_factor.Text) + "',descript_factor=N'" + SqlText(txt_descript.Text) + "' Where sh_factor='" + SqlText(sh_factor) + "'");
+            dbs.docommand("Update TblSellFactor_Details Set sh_factor=@sh_new Where sh_factor=@sh_factor", new MySqlParameter("@sh_new", txt_shfactor.Text), new MySqlParameter("@sh_factor", sh_factor));
             dbs.disconnect();
+            sh_factor = txt_shfactor.Text;
             Disable_Btn();
             CountRows();
             Empty();
@@ -314,8 +320,9 @@ namespace ValnoFen.Factor
             if (MessageBox.Show("با حذف این فاکتور کلیه رکوردهای فاکتور حذف می شود\nکاربر محترم آیا مطمئن به حذف فاکتور می باشید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 dbs.connect();
-                // The header and its line items are deleted by the same number. Warehouse stock is
-                // not adjusted here.
+                // The header and its line items are deleted by the same number. Each line's count
+                // goes back to its goods' stock first, as removing a single line does.
+                dbs.docommand("Update TblAnbar a Join (Select code_cala, Sum(count) c From TblSellFactor_Details Where sh_factor=@sh_factor Group By code_cala) d On a.code_cala=d.code_cala Set a.mojodi=a.mojodi+d.c", new MySqlParameter("@sh_factor", sh_factor));
                 dbs.docommand("Delete From TblSellFactor Where sh_factor='" + SqlText(sh_factor) + "'");
                 dbs.docommand("Delete From TblSellFactor_Details Where sh_factor='" + SqlText(sh_factor) + "'");
                 dbs.disconnect();
@@ -434,13 +441,13 @@ namespace ValnoFen.Factor
                 try
                 {
                     //***** مبلغ کل
-                    GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(GridView_Factor[6, GridView_Factor.CurrentRow.Index].Value) * Convert.ToInt32(GridView_Factor[7, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", ""));
+                    GridView_Factor[8, e.RowIndex].Value = Convert.ToInt32(GridView_Factor[6, e.RowIndex].Value) * Convert.ToInt32(GridView_Factor[7, e.RowIndex].Value.ToString().Replace(",", ""));
                     //***** مالیات
-                    GridView_Factor[10, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) * 9 / 100;
+                    GridView_Factor[10, e.RowIndex].Value = Convert.ToInt32(GridView_Factor[8, e.RowIndex].Value.ToString().Replace(",", "")) * 9 / 100;
                     //***** درصد تخفیف
-                    percent = Convert.ToInt32(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) * Convert.ToInt32(GridView_Factor[9, GridView_Factor.CurrentRow.Index].Value) / 100;
+                    percent = Convert.ToInt32(GridView_Factor[8, e.RowIndex].Value.ToString().Replace(",", "")) * Convert.ToInt32(GridView_Factor[9, e.RowIndex].Value) / 100;
                     //***** مبلغ نهایی
-                    GridView_Factor[11, GridView_Factor.CurrentRow.Index].Value = Convert.ToInt32(GridView_Factor[8, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", "")) - percent + Convert.ToInt32(GridView_Factor[10, GridView_Factor.CurrentRow.Index].Value.ToString().Replace(",", ""));
+                    GridView_Factor[11, e.RowIndex].Value = Convert.ToInt32(GridView_Factor[8, e.RowIndex].Value.ToString().Replace(",", "")) - percent + Convert.ToInt32(GridView_Factor[10, e.RowIndex].Value.ToString().Replace(",", ""));
                 }
                 catch (Exception r) { }
         }
@@ -787,9 +794,11 @@ namespace ValnoFen.Factor
 
         private void txt_price_TextChanged(object sender, EventArgs e)
         {
-            // Runs on every keystroke in the price box. Non-numeric or empty text makes
-            // Convert.ToInt32 throw.
-            txt_price_col.Text = (Convert.ToInt32(txt_count.Text.Replace(",", "")) * Convert.ToInt32(txt_price.Text.Replace(",", ""))).ToString();
+            // Runs on every keystroke in the price box. Non-numeric or empty text, in this box or
+            // the count box, leaves the gross amount as it was until the text is a number again.
+            try
+            { txt_price_col.Text = (Convert.ToInt32(txt_count.Text.Replace(",", "")) * Convert.ToInt32(txt_price.Text.Replace(",", ""))).ToString(); }
+            catch (Exception r) { }
         }
 
 

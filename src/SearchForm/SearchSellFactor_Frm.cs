@@ -49,6 +49,9 @@ namespace ValnoFen.SearchForm
         private void GridView_Factor_DoubleClick(object sender, EventArgs e)
         {
             // Fields are filled before Close so the caller can read them after the dialog returns.
+            // With no row (a search that matches nothing) nothing is picked and the form stays open.
+            if (this.GridView_Factor.CurrentRow == null)
+                return;
             this.RowIndex();
             this.Close();
         }
