@@ -151,6 +151,15 @@ namespace ValnoFen.Tests
                 Assert.Empty(Lines().Rows);
                 Assert.Equal("0", Ui.Get<TextBox>(f, "txt_sprice").Text);
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("منفی"));
+
+                // renamed, the invoice keeps its lines; deleted, it takes their count off the stock
+                AddLine(f, "3");
+                Ui.Set(f, "txt_shfactor", "602");
+                Ui.Click(f, "btn_edit");
+                Assert.Equal("602", TestDb.Query("Select sh_factor From TblBuyFactor_Details").Rows[0][0]);
+                Ui.Click(f, "btn_delete");
+                Assert.Equal(10, Stock("101"));
+                Assert.Empty(Lines().Rows);
             });
         }
 
@@ -181,6 +190,13 @@ namespace ValnoFen.Tests
                 Ui.Click(f, "btn_update");
                 Assert.Equal(6, Stock("101"));
                 Assert.Equal(2, Stock("102"));
+
+                // nor is an invoice deleted whose bought goods have since been sold
+                TestDb.Exec("Update TblAnbar Set mojodi=1 Where code_cala='102'");
+                Ui.Click(f, "btn_delete");
+                Assert.Equal(3, Ui.Messages.Count(m => m.Contains("موجودی انبار منفی")));
+                Assert.Equal(1, Stock("102"));
+                Assert.Single(Lines().Rows);
             });
         }
 

@@ -225,18 +225,27 @@ namespace ValnoFen.Factor
             Saved("کاربر محترم عملیات ثبت فاکتور خرید با موفقیت انجام شد");
         }
 
-        /// <summary>Updates the loaded invoice (key sh_factor).</summary>
+        /// <summary>Updates the loaded invoice (key sh_factor); its lines follow a new number.</summary>
         private void btn_edit_Click(object sender, EventArgs e)
         {
             Exec("Update TblBuyFactor Set code_seller=@c,name_seller=@n,sh_factor=@s,date_factor=@d,descript_factor=@t Where sh_factor=@old", Header());
+            Exec("Update TblBuyFactor_Details Set sh_factor=@s Where sh_factor=@old", Header());
             Saved("کاربر محترم عملیات ویرایش فاکتور خرید با موفقیت انجام شد");
         }
 
-        /// <summary>Deletes the loaded invoice and its lines; the stock is not adjusted.</summary>
+        /// <summary>Deletes the loaded invoice and its lines, and lowers the stock by each line's
+        /// count, as removing a single line does; when a stock would go below zero nothing changes.</summary>
         private void btn_delete_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("با حذف این فاکتور کلیه رکوردهای فاکتور حذف می شود\nکاربر محترم آیا مطمئن به حذف فاکتور می باشید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Information) != DialogResult.Yes)
                 return;
+            string bought = "TblAnbar a Join (Select code_cala, Sum(count) c From TblBuyFactor_Details Where sh_factor=@old Group By code_cala) d On a.code_cala=d.code_cala";
+            if (Select("Select a.code_cala From " + bought + " Where a.mojodi < d.c", Header()).Rows.Count > 0)
+            {
+                MessageBox.Show("کاربر محترم موجودی انبار منفی می شود و این امکان پذیر نیست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Exec("Update " + bought + " Set a.mojodi=a.mojodi-d.c", Header());
             Exec("Delete From TblBuyFactor Where sh_factor=@old", Header());
             Exec("Delete From TblBuyFactor_Details Where sh_factor=@old", Header());
             FullGrid_FactorDetails();
