@@ -177,7 +177,7 @@ namespace ValnoFen {
             // btn_pfactor
             // 
             this.btn_pfactor.Name = "btn_pfactor";
-            this.btn_pfactor.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.M | System.Windows.Forms.Keys.Control)));
+            this.btn_pfactor.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)));
             this.btn_pfactor.Size = new System.Drawing.Size(217, 24);
             this.btn_pfactor.Text = "ثبت فاکتور فروش";
             this.btn_pfactor.Click += new System.EventHandler(this.btn_pfactor_Click);
