@@ -275,7 +275,7 @@ namespace ValnoFen.AccountForm
                 GridView_Sanad.CancelEdit();
                 return;
             }
-            if (Convert.ToInt32(GridView_Sanad.CurrentCell.ColumnIndex) == 4)
+            if (GridView_Sanad.CurrentCell.ColumnIndex == 4)
             {
                 SearchHesab_Frm frm = new SearchHesab_Frm();
                 frm.ShowDialog();
@@ -289,7 +289,7 @@ namespace ValnoFen.AccountForm
                 txt_radif.Text = (GridView_Sanad.Rows.Cast<DataGridViewRow>().Count(r => r.Index < GridView_Sanad.CurrentRow.Index && Convert.ToString(r.Cells[4].Value) != "") + 1).ToString();
                 GridView_Sanad[1, GridView_Sanad.CurrentRow.Index].Value = Convert.ToInt32(txt_radif.Text);
             }
-            else if (Convert.ToInt32(GridView_Sanad.CurrentCell.ColumnIndex) == 6)
+            else if (GridView_Sanad.CurrentCell.ColumnIndex == 6)
             {
                 SearchTafsili_Frm frm1 = new SearchTafsili_Frm();
                 // The account code in column 4 must be filled before the column-6 search, since
@@ -394,7 +394,7 @@ namespace ValnoFen.AccountForm
 
         private void txt_shsanad_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 dbs.connect();
                 // Enter loads the voucher header: column 1 is the number, column 2 the date and

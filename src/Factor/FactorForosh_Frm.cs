@@ -346,8 +346,7 @@ namespace ValnoFen.Factor
         /// </summary>
         private void txt_shfactor_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 dbs.connect();
                 dt = dbs.select("Select * From TblSellFactor Where sh_factor='" + SqlText(txt_shfactor.Text) + "'");
@@ -509,7 +508,7 @@ namespace ValnoFen.Factor
         /// </summary>
         private void txt_price_col_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 txt_price_col.Text = (Convert.ToInt32(txt_count.Text.Replace(",", "")) * Convert.ToInt32(txt_price.Text.Replace(",", ""))).ToString();
                 txt_percent.Focus();
@@ -558,7 +557,7 @@ namespace ValnoFen.Factor
                     // The old quantity is given back before the new one is taken. Example: stock
                     // 17, old line 5, new 8, so 17 + 5 − 8 = 14. This relies on premojodi having
                     // been set by RowIndex for the same row.
-                    mojodi_anbar = Convert.ToInt32(dt.Rows[0][2]) + Convert.ToInt32(premojodi) - Convert.ToInt32(txt_count.Text);
+                    mojodi_anbar = Convert.ToInt32(dt.Rows[0][2]) + premojodi - Convert.ToInt32(txt_count.Text);
                     refused = mojodi_anbar < 0;
                     if (refused)
                         MessageBox.Show("کاربر محترم موجودی انبار منفی می شود و این امکان پذیر نیست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -648,49 +647,49 @@ namespace ValnoFen.Factor
 
         private void txt_id_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_code_cala.Focus();
         }
 
         private void txt_code_cala_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_name_cala.Focus();
         }
 
         private void txt_name_cala_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_des_cala.Focus();
         }
 
         private void txt_des_cala_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_count.Focus();
         }
 
         private void txt_count_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_price.Focus();
         }
 
         private void txt_price_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_price_col.Focus();
         }
 
         private void txt_percent_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 txt_malyat.Focus();
         }
 
         private void txt_malyat_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 //***** محاسبه درصد تخفیف
                 txt_perc.Text = (Convert.ToInt32(txt_price_col.Text.Replace(",", "")) * Convert.ToInt32(txt_percent.Text.Replace(",", "")) / 100).ToString();
@@ -704,7 +703,7 @@ namespace ValnoFen.Factor
 
         private void txt_price_result_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 btn_add.Focus();
         }
 
