@@ -448,7 +448,7 @@ namespace ValnoFen.Factor
                     //***** مبلغ نهایی
                     GridView_Factor[11, e.RowIndex].Value = Convert.ToInt32(GridView_Factor[8, e.RowIndex].Value.ToString().Replace(",", "")) - percent + Convert.ToInt32(GridView_Factor[10, e.RowIndex].Value.ToString().Replace(",", ""));
                 }
-                catch (Exception r) { }
+                catch (Exception) { }
         }
 
         private void GridView_Factor_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -481,7 +481,7 @@ namespace ValnoFen.Factor
                     e.Value = vprice.ToString("#,##0.##");
                 }
             }
-            catch (Exception r) { }
+            catch (Exception) { }
         }
 
         private void txt_code_cala_Click(object sender, EventArgs e)
@@ -628,7 +628,7 @@ namespace ValnoFen.Factor
             // Such clicks are ignored.
             try
             { RowIndex(); }
-            catch (Exception r) { }
+            catch (Exception) { }
 
         }
 
@@ -777,14 +777,14 @@ namespace ValnoFen.Factor
         {
             try
             { RowIndex(); }
-            catch (Exception r) { }
+            catch (Exception) { }
         }
 
         private void GridView_Factor_KeyUp(object sender, KeyEventArgs e)
         {
             try
             { RowIndex(); }
-            catch (Exception r) { }
+            catch (Exception) { }
         }
 
         private void txt_count_TextChanged(object sender, EventArgs e)
@@ -797,7 +797,7 @@ namespace ValnoFen.Factor
             // the count box, leaves the gross amount as it was until the text is a number again.
             try
             { txt_price_col.Text = (Convert.ToInt32(txt_count.Text.Replace(",", "")) * Convert.ToInt32(txt_price.Text.Replace(",", ""))).ToString(); }
-            catch (Exception r) { }
+            catch (Exception) { }
         }
 
 
