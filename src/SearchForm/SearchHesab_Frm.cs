@@ -43,12 +43,12 @@ namespace ValnoFen.SearchForm
             HeaderText();
         }
 
-        private void Hesabs_Frm_Load(object sender, EventArgs e)
+        private void SearchHesab_Frm_Load(object sender, EventArgs e)
         {
             FullGrid();
         }
 
-        private void Hesabs_Frm_Shown(object sender, EventArgs e)
+        private void SearchHesab_Frm_Shown(object sender, EventArgs e)
         {
         }
 
@@ -139,8 +139,8 @@ namespace ValnoFen.SearchForm
             this.Name = "SearchHesab_Frm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "درختواره کل حساب ها";
-            this.Load += new EventHandler(this.Hesabs_Frm_Load);
-            this.Shown += new EventHandler(this.Hesabs_Frm_Shown);
+            this.Load += new EventHandler(this.SearchHesab_Frm_Load);
+            this.Shown += new EventHandler(this.SearchHesab_Frm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.GridView_Col)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);

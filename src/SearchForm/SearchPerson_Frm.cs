@@ -61,7 +61,7 @@ namespace ValnoFen.SearchForm
             HeaderText();
         }
 
-        private void Hesabs_Frm_Shown(object sender, EventArgs e)
+        private void SearchPerson_Frm_Shown(object sender, EventArgs e)
         {
         }
         
@@ -167,7 +167,7 @@ namespace ValnoFen.SearchForm
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جستجو اشخاص مشتری/خریدار";
             this.Load += new EventHandler(this.SearchPerson_Frm_Load);
-            this.Shown += new EventHandler(this.Hesabs_Frm_Shown);
+            this.Shown += new EventHandler(this.SearchPerson_Frm_Shown);
             ((ISupportInitialize)(this.GridView_Col)).EndInit();
             ((ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
