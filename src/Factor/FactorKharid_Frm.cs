@@ -32,7 +32,7 @@ namespace ValnoFen.Factor
             InitializeComponent();
         }
 
-        static MySqlParameter P(string name, object value)
+        static MySqlParameter Param(string name, object value)
         {
             return new MySqlParameter(name, value);
         }
@@ -53,7 +53,7 @@ namespace ValnoFen.Factor
         }
 
         /// <summary>The box's number without thousands separators.</summary>
-        static int N(Control c)
+        static int Number(Control c)
         {
             return Convert.ToInt32(c.Text.Replace(",", ""));
         }
@@ -69,10 +69,10 @@ namespace ValnoFen.Factor
         /// </summary>
         public void Permission_User()
         {
-            DataRow r = Select("Select * From TblPermission Where username=@u", P("@u", Class.Class_Variable.username)).Rows[0];
-            Button[] b = { btn_new, btn_edit, btn_delete, btn_print, btn_add, btn_update, btn_remove };
-            for (int i = 0; i < b.Length; i++)
-                b[i].Enabled = Convert.ToBoolean(r[36 + i]);
+            DataRow r = Select("Select * From TblPermission Where username=@u", Param("@u", Class.Class_Variable.username)).Rows[0];
+            Button[] buttons = { btn_new, btn_edit, btn_delete, btn_print, btn_add, btn_update, btn_remove };
+            for (int i = 0; i < buttons.Length; i++)
+                buttons[i].Enabled = Convert.ToBoolean(r[36 + i]);
             if (!btn_new.Enabled)
                 btn_save.Enabled = false;
         }
@@ -88,16 +88,16 @@ namespace ValnoFen.Factor
 
         public void HeaderText()
         {
-            string[] h = { null, "ردیف", null, "کد کالا", "نام کالا", "شرح کالا", "تعداد", "مبلغ کالا", "مبلغ کل", "درصد تخفیف", "مالیات", "مبلغ نهایی" };
-            int[] w = { 0, 45, 0, 85, 192, 200, 50, 90, 90, 50, 95, 115 };
-            for (int i = 0; i < h.Length; i++)
+            string[] headers = { null, "ردیف", null, "کد کالا", "نام کالا", "شرح کالا", "تعداد", "مبلغ کالا", "مبلغ کل", "درصد تخفیف", "مالیات", "مبلغ نهایی" };
+            int[] widths = { 0, 45, 0, 85, 192, 200, 50, 90, 90, 50, 95, 115 };
+            for (int i = 0; i < headers.Length; i++)
             {
                 DataGridViewColumn c = GridView_Factor.Columns[i];
-                c.Visible = h[i] != null;
+                c.Visible = headers[i] != null;
                 if (!c.Visible)
                     continue;
-                c.HeaderText = h[i];
-                c.Width = w[i];
+                c.HeaderText = headers[i];
+                c.Width = widths[i];
                 c.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
         }
@@ -105,7 +105,7 @@ namespace ValnoFen.Factor
         /// <summary>Lines of the invoice whose number is in txt_shfactor.</summary>
         public void FullGrid_FactorDetails()
         {
-            GridView_Factor.DataSource = Select("Select * From TblBuyFactor_Details Where sh_factor=@s", P("@s", txt_shfactor.Text));
+            GridView_Factor.DataSource = Select("Select * From TblBuyFactor_Details Where sh_factor=@s", Param("@s", txt_shfactor.Text));
             HeaderText();
         }
 
@@ -156,11 +156,11 @@ namespace ValnoFen.Factor
         /// </summary>
         public void AccountPrice()
         {
-            int g = N(txt_count) * N(txt_price);
-            txt_price_col.Text = g.ToString();
-            txt_perc.Text = (g * N(txt_percent) / 100).ToString();
-            txt_malyat.Text = (g * 9 / 100).ToString();
-            txt_price_result.Text = (g + g * 9 / 100 - g * N(txt_percent) / 100).ToString();
+            int gross = Number(txt_count) * Number(txt_price);
+            txt_price_col.Text = gross.ToString();
+            txt_perc.Text = (gross * Number(txt_percent) / 100).ToString();
+            txt_malyat.Text = (gross * 9 / 100).ToString();
+            txt_price_result.Text = (gross + gross * 9 / 100 - gross * Number(txt_percent) / 100).ToString();
         }
 
         void Calc(object sender, EventArgs e)
@@ -175,16 +175,16 @@ namespace ValnoFen.Factor
         /// </summary>
         public bool Stock(string code, int delta)
         {
-            DataTable t = Select("Select * From TblAnbar Where code_cala=@c", P("@c", code));
+            DataTable t = Select("Select * From TblAnbar Where code_cala=@c", Param("@c", code));
             if (t.Rows.Count == 0)
                 return true;
-            int m = Convert.ToInt32(t.Rows[0][2]) + delta;
-            if (m < 0)
+            int mojodi = Convert.ToInt32(t.Rows[0][2]) + delta;
+            if (mojodi < 0)
             {
                 MessageBox.Show("کاربر محترم موجودی انبار منفی می شود و این امکان پذیر نیست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            Exec("Update TblAnbar Set mojodi=@m Where code_cala=@c", P("@m", m), P("@c", code));
+            Exec("Update TblAnbar Set mojodi=@mojodi Where code_cala=@c", Param("@mojodi", mojodi), Param("@c", code));
             return true;
         }
 
@@ -205,7 +205,7 @@ namespace ValnoFen.Factor
 
         MySqlParameter[] Header()
         {
-            return new[] { P("@c", txt_code_seller.Text), P("@n", txt_seller.Text), P("@s", txt_shfactor.Text), P("@d", txt_date_factor.Text), P("@t", txt_descript.Text), P("@old", sh_factor) };
+            return new[] { Param("@c", txt_code_seller.Text), Param("@n", txt_seller.Text), Param("@s", txt_shfactor.Text), Param("@d", txt_date_factor.Text), Param("@t", txt_descript.Text), Param("@old", sh_factor) };
         }
 
         /// <summary>Back to browsing with the saved number kept as the invoice's key.</summary>
@@ -278,7 +278,7 @@ namespace ValnoFen.Factor
         {
             if (e.KeyCode != Keys.Enter)
                 return;
-            DataTable t = Select("Select * From TblBuyFactor Where sh_factor=@s", P("@s", txt_shfactor.Text));
+            DataTable t = Select("Select * From TblBuyFactor Where sh_factor=@s", Param("@s", txt_shfactor.Text));
             if (t.Rows.Count == 0)
             {
                 MessageBox.Show("کاربر محترم فاکتور خریدی با این شماره وجود ندارد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -327,7 +327,7 @@ namespace ValnoFen.Factor
         MySqlParameter[] Line()
         {
             AccountPrice();
-            return new[] { P("@r", txt_id.Text), P("@s", txt_shfactor.Text), P("@c", txt_code_cala.Text), P("@n", txt_name_cala.Text), P("@d", txt_des_cala.Text), P("@k", N(txt_count)), P("@p", N(txt_price)), P("@pc", N(txt_price_col)), P("@pe", N(txt_percent)), P("@m", N(txt_malyat)), P("@pr", N(txt_price_result)), P("@id", id_cala) };
+            return new[] { Param("@r", txt_id.Text), Param("@s", txt_shfactor.Text), Param("@c", txt_code_cala.Text), Param("@n", txt_name_cala.Text), Param("@d", txt_des_cala.Text), Param("@k", Number(txt_count)), Param("@p", Number(txt_price)), Param("@pc", Number(txt_price_col)), Param("@pe", Number(txt_percent)), Param("@m", Number(txt_malyat)), Param("@pr", Number(txt_price_result)), Param("@id", id_cala) };
         }
 
         void Refresh_Lines(string text)
@@ -345,7 +345,7 @@ namespace ValnoFen.Factor
         private void btn_add_Click(object sender, EventArgs e)
         {
             MySqlParameter[] p = Line();
-            if (!Stock(txt_code_cala.Text, N(txt_count)))
+            if (!Stock(txt_code_cala.Text, Number(txt_count)))
                 return;
             Exec("Insert Into TblBuyFactor_Details (radif,sh_factor,code_cala,name_cala,descript_cala,count,price,price_col,percents,malyat,price_result) Values(@r,@s,@c,@n,@d,@k,@p,@pc,@pe,@m,@pr)", p);
             Refresh_Lines("کاربر محترم کالا با موفقیت ثبت شد");
@@ -360,8 +360,8 @@ namespace ValnoFen.Factor
             if (id_cala == null)
                 return;
             MySqlParameter[] p = Line();
-            int k = N(txt_count);
-            if (precode == txt_code_cala.Text ? !Stock(precode, k - premojodi) : !Stock(precode, -premojodi) || !Stock(txt_code_cala.Text, k))
+            int count = Number(txt_count);
+            if (precode == txt_code_cala.Text ? !Stock(precode, count - premojodi) : !Stock(precode, -premojodi) || !Stock(txt_code_cala.Text, count))
                 return;
             Exec("Update TblBuyFactor_Details Set radif=@r,code_cala=@c,name_cala=@n,descript_cala=@d,count=@k,price=@p,price_col=@pc,percents=@pe,malyat=@m,price_result=@pr Where ID=@id", p);
             Refresh_Lines("کاربر محترم ویرایش کالا با موفقیت انجام شد");
@@ -374,7 +374,7 @@ namespace ValnoFen.Factor
                 return;
             if (!Stock(precode, -premojodi))
                 return;
-            Exec("Delete From TblBuyFactor_Details Where ID=@id", P("@id", id_cala));
+            Exec("Delete From TblBuyFactor_Details Where ID=@id", Param("@id", id_cala));
             Refresh_Lines(null);
         }
 
@@ -394,7 +394,7 @@ namespace ValnoFen.Factor
                 e.Value = v.ToString("#,##0.##");
         }
 
-        T C<T>(T c, int x, int y, int w, string text = null) where T : Control
+        T Place<T>(T c, int x, int y, int w, string text = null) where T : Control
         {
             c.Location = new Point(x, y);
             c.Width = w;
@@ -405,14 +405,14 @@ namespace ValnoFen.Factor
             return c;
         }
 
-        void L(string text, int x, int y)
+        void Caption(string text, int x, int y)
         {
-            C(new Label(), x, y, 10, text).AutoSize = true;
+            Place(new Label(), x, y, 10, text).AutoSize = true;
         }
 
-        Button B(string text, Image image, int x, int y, int w, int h, EventHandler click)
+        Button PlaceButton(string text, Image image, int x, int y, int w, int h, EventHandler click)
         {
-            Button b = C(new Button(), x, y, w, text);
+            Button b = Place(new Button(), x, y, w, text);
             b.Height = h;
             b.Image = image;
             b.TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -420,9 +420,9 @@ namespace ValnoFen.Factor
             return b;
         }
 
-        MyTextBox M(int x, int w)
+        MyTextBox LineNumberBox(int x, int w)
         {
-            MyTextBox t = C(new MyTextBox(), x, 261, w);
+            MyTextBox t = Place(new MyTextBox(), x, 261, w);
             t.DiscreteNumeric = true;
             t.Text = "0";
             t.TextAlign = HorizontalAlignment.Center;
@@ -439,45 +439,45 @@ namespace ValnoFen.Factor
         {
             SuspendLayout();
             Font = new Font("B Yekan", 9.75F);
-            L("فروشنده را انتخاب کنید :", 883, 24);
-            txt_seller = C(new TextBox(), 611, 22, 267);
-            btn_find_user = B(null, Properties.Resources.searchs, 571, 19, 32, 32, btn_find_user_Click);
-            txt_code_seller = C(new TextBox(), 7, 25, 110);
+            Caption("فروشنده را انتخاب کنید :", 883, 24);
+            txt_seller = Place(new TextBox(), 611, 22, 267);
+            btn_find_user = PlaceButton(null, Properties.Resources.searchs, 571, 19, 32, 32, btn_find_user_Click);
+            txt_code_seller = Place(new TextBox(), 7, 25, 110);
             txt_code_seller.Visible = false;
-            L("شماره فاکتور :", 926, 62);
-            txt_shfactor = C(new TextBox(), 800, 60, 122);
+            Caption("شماره فاکتور :", 926, 62);
+            txt_shfactor = Place(new TextBox(), 800, 60, 122);
             txt_shfactor.KeyDown += txt_shfactor_KeyDown;
-            btn_find1 = B(null, Properties.Resources.Filter_Sanad, 758, 56, 34, 36, btn_find1_Click);
-            L("تاریخ فاکتور :", 931, 97);
-            txt_date_factor = C(new MaskedTextBox(), 800, 95, 122);
+            btn_find1 = PlaceButton(null, Properties.Resources.Filter_Sanad, 758, 56, 34, 36, btn_find1_Click);
+            Caption("تاریخ فاکتور :", 931, 97);
+            txt_date_factor = Place(new MaskedTextBox(), 800, 95, 122);
             txt_date_factor.Mask = "####/##/##";
-            L("شرح فاکتور :", 933, 132);
-            txt_descript = C(new TextBox(), 7, 130, 915);
-            L("تعداد فاکتورهای ثبت شده :", 867, 181);
-            lbl_count = C(new Label(), 840, 178, 24, "0");
-            btn_new = B("فاکتور جدید", Properties.Resources.New, 431, 170, 106, 43, btn_new_Click);
-            btn_save = B("ثبت فاکتور", Properties.Resources.Save, 325, 170, 106, 43, btn_save_Click);
+            Caption("شرح فاکتور :", 933, 132);
+            txt_descript = Place(new TextBox(), 7, 130, 915);
+            Caption("تعداد فاکتورهای ثبت شده :", 867, 181);
+            lbl_count = Place(new Label(), 840, 178, 24, "0");
+            btn_new = PlaceButton("فاکتور جدید", Properties.Resources.New, 431, 170, 106, 43, btn_new_Click);
+            btn_save = PlaceButton("ثبت فاکتور", Properties.Resources.Save, 325, 170, 106, 43, btn_save_Click);
             btn_save.Enabled = false;
-            btn_edit = B("ویرایش فاکتور", Properties.Resources.Edit, 219, 170, 106, 43, btn_edit_Click);
-            btn_delete = B("حذف فاکتور", Properties.Resources.Delete, 113, 170, 106, 43, btn_delete_Click);
-            btn_cancel = B("انصراف", Properties.Resources.cancels, 7, 170, 106, 43, btn_cancel_Click);
+            btn_edit = PlaceButton("ویرایش فاکتور", Properties.Resources.Edit, 219, 170, 106, 43, btn_edit_Click);
+            btn_delete = PlaceButton("حذف فاکتور", Properties.Resources.Delete, 113, 170, 106, 43, btn_delete_Click);
+            btn_cancel = PlaceButton("انصراف", Properties.Resources.cancels, 7, 170, 106, 43, btn_cancel_Click);
 
-            string[] lt = { "ردیف", "کد کالا", "نام کالا", "شرح کالا", "تعداد کالا", "مبلغ کالا", "مبلغ کل", "تخفیف", "مالیات", "مبلغ نهایی" };
-            int[] lx = { 980, 910, 790, 600, 463, 391, 290, 220, 149, 33 };
-            for (int i = 0; i < lt.Length; i++)
-                L(lt[i], lx[i], 239);
-            txt_id = C(new TextBox(), 975, 261, 44);
-            txt_code_cala = C(new TextBox(), 889, 261, 84);
+            string[] captions = { "ردیف", "کد کالا", "نام کالا", "شرح کالا", "تعداد کالا", "مبلغ کالا", "مبلغ کل", "تخفیف", "مالیات", "مبلغ نهایی" };
+            int[] captionX = { 980, 910, 790, 600, 463, 391, 290, 220, 149, 33 };
+            for (int i = 0; i < captions.Length; i++)
+                Caption(captions[i], captionX[i], 239);
+            txt_id = Place(new TextBox(), 975, 261, 44);
+            txt_code_cala = Place(new TextBox(), 889, 261, 84);
             txt_code_cala.Click += txt_code_cala_Click;
-            txt_name_cala = C(new TextBox(), 730, 261, 157);
-            txt_des_cala = C(new TextBox(), 516, 261, 213);
-            txt_count = C(new TextBox(), 466, 261, 49, "0");
-            txt_price = M(365, 99);
-            txt_price_col = M(265, 99);
-            txt_percent = M(215, 49);
-            txt_malyat = M(120, 94);
-            txt_price_result = M(5, 114);
-            txt_perc = M(5, 10);
+            txt_name_cala = Place(new TextBox(), 730, 261, 157);
+            txt_des_cala = Place(new TextBox(), 516, 261, 213);
+            txt_count = Place(new TextBox(), 466, 261, 49, "0");
+            txt_price = LineNumberBox(365, 99);
+            txt_price_col = LineNumberBox(265, 99);
+            txt_percent = LineNumberBox(215, 49);
+            txt_malyat = LineNumberBox(120, 94);
+            txt_price_result = LineNumberBox(5, 114);
+            txt_perc = LineNumberBox(5, 10);
             txt_perc.Visible = false;
             txt_count.TextChanged += Calc;
             txt_price.TextChanged += Calc;
@@ -486,7 +486,7 @@ namespace ValnoFen.Factor
             for (int i = 1; i < chain.Length; i++)
                 Next(chain[i - 1], chain[i]);
 
-            GridView_Factor = C(new DataGridView(), 5, 290, 1015);
+            GridView_Factor = Place(new DataGridView(), 5, 290, 1015);
             GridView_Factor.Height = 259;
             GridView_Factor.AllowUserToAddRows = GridView_Factor.AllowUserToDeleteRows = GridView_Factor.AllowUserToResizeRows = false;
             GridView_Factor.RowHeadersVisible = false;
@@ -495,15 +495,15 @@ namespace ValnoFen.Factor
             GridView_Factor.Click += GridView_Factor_Click;
             GridView_Factor.KeyUp += (s, e) => GridView_Factor_Click(s, e);
 
-            btn_add = B(null, Properties.Resources.sadd, 5, 562, 32, 32, btn_add_Click);
-            btn_update = B(null, Properties.Resources.sedit, 40, 562, 32, 32, btn_update_Click);
-            btn_remove = B(null, Properties.Resources.sdelete, 77, 562, 32, 32, btn_remove_Click);
-            L("جمع مبلغ فاکتور - ریال :", 751, 565);
-            txt_sprice = C(new MyTextBox(), 561, 559, 127);
+            btn_add = PlaceButton(null, Properties.Resources.sadd, 5, 562, 32, 32, btn_add_Click);
+            btn_update = PlaceButton(null, Properties.Resources.sedit, 40, 562, 32, 32, btn_update_Click);
+            btn_remove = PlaceButton(null, Properties.Resources.sdelete, 77, 562, 32, 32, btn_remove_Click);
+            Caption("جمع مبلغ فاکتور - ریال :", 751, 565);
+            txt_sprice = Place(new MyTextBox(), 561, 559, 127);
             txt_sprice.DiscreteNumeric = true;
             txt_sprice.ReadOnly = true;
             txt_sprice.Text = "0";
-            btn_print = B("چاپ فاکتور", Properties.Resources.ChapSanad, 903, 552, 118, 50, btn_print_Click);
+            btn_print = PlaceButton("چاپ فاکتور", Properties.Resources.ChapSanad, 903, 552, 118, 50, btn_print_Click);
 
             BackColor = Color.White;
             ClientSize = new Size(1024, 605);
