@@ -11,7 +11,7 @@ namespace ValnoFen.ReportForm
     {
         Class.DataBase dbs = new Class.DataBase();
         DataTable dt = new DataTable();
-        Reports.FactorKharid_Report fcr = new Reports.FactorKharid_Report();
+        Reports.FactorKharid_Report fkr = new Reports.FactorKharid_Report();
         /// <summary>
         /// Invoice number to show; set it before the form loads. When null it is read as an empty
         /// string, so no invoice is expected to match.
@@ -31,8 +31,8 @@ namespace ValnoFen.ReportForm
             dt = dbs.select("Select * From View_FaktorKharid Where sh_factor='" + (sh_factor ?? "").Replace("'", "''") + "'");
             // The data is bound before the report goes to the viewer so the first render already
             // has the rows.
-            fcr.SetDataSource(dt);
-            crystalReportViewer1.ReportSource = fcr;
+            fkr.SetDataSource(dt);
+            crystalReportViewer1.ReportSource = fkr;
             dbs.disconnect();
         }
 

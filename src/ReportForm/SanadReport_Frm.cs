@@ -11,7 +11,7 @@ namespace ValnoFen.ReportForm
     {
         Class.DataBase dbs = new Class.DataBase();
         DataTable dt = new DataTable();
-        Reports.Sanad_Report lhr = new Reports.Sanad_Report();
+        Reports.Sanad_Report sr = new Reports.Sanad_Report();
         /// <summary>
         /// Voucher number to show; set it before the form loads. When null it is read as an empty
         /// string, which most likely matches no rows.
@@ -31,8 +31,8 @@ namespace ValnoFen.ReportForm
             dt = dbs.select("Select * From View_Sanad Where sh_sanad='" + (sh_sanad ?? "").Replace("'", "''") + "'");
             // The data is bound before the report goes to the viewer so the first render already
             // has the rows.
-            lhr.SetDataSource(dt);
-            crystalReportViewer1.ReportSource = lhr;
+            sr.SetDataSource(dt);
+            crystalReportViewer1.ReportSource = sr;
             dbs.disconnect();
         }
 
